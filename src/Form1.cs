@@ -449,7 +449,7 @@ namespace RemoteManager
                 ItemTreeNode treeNode = new ItemTreeNode();
                 // This strips the folder and the last extension. "C:\vnc\web.prod.vnc" becomes
                 // "web.prod".
-                string fn = file.Substring(file.LastIndexOf("\\") + 1);
+                string fn = new FileInfo(file).Name;
                 fn = fn.Substring(0, fn.LastIndexOf("."));
                 treeNode.Text = fn;
                 treeNode.ContextMenuStrip = rcMenu;
