@@ -8,6 +8,9 @@ using System.Windows.Forms;
 using System.Xml.Serialization;
 using Microsoft.Win32;
 
+// The tests share one registry, the environment and the current folder.
+[assembly: Xunit.CollectionBehavior(DisableTestParallelization = true)]
+
 namespace RemoteManager.Tests
 {
     /// <summary>
@@ -19,6 +22,8 @@ namespace RemoteManager.Tests
     {
         public const string Sessions = "Software\\ExampleAuthor\\PuTTY\\Sessions\\";
         public static readonly string Stubs = FindStubs();
+        // The build folder of the program (xunit runs a shadow copy of the assembly itself).
+        public static readonly string ProgramDir = Path.GetDirectoryName(new Uri(typeof(Form1).Assembly.CodeBase).LocalPath);
         public readonly string Dir = Path.Combine(Path.GetTempPath(), "rm-" + Guid.NewGuid().ToString("N"));
         public readonly RemoteManagerSettings Settings = new RemoteManagerSettings();
         // The captions of the dialogs answered so far.
@@ -30,6 +35,11 @@ namespace RemoteManager.Tests
 
         public World()
         {
+            // Mono keeps the registry under HOME; the tests clear it, so it must not be the user's.
+            if (!Environment.GetFolderPath(Environment.SpecialFolder.Personal).StartsWith(Path.GetTempPath()))
+            {
+                throw new InvalidOperationException("Run the tests with a temporary HOME, as the README says.");
+            }
             Registry.CurrentUser.DeleteSubKeyTree("Software\\ExampleAuthor", false);
             Registry.CurrentUser.DeleteSubKeyTree("Software\\ExampleVendor", false);
             Session("web", "ssh", "prod").SetValue("Favorite", 1, RegistryValueKind.DWord);
@@ -38,7 +48,7 @@ namespace RemoteManager.Tests
             Write("vnc/lab/lab1.vnc", "host=lab1\nport=5901\n");
             Write("rdp/office.pc.rdp", "screen mode id:i:1\nfull address:s:server1\n");
             Write("rdp/branch/branch1.rdp", "full address:s:branch1\n");
-            Write("run/readme.txt", "");
+            Directory.CreateDirectory(Path.Combine(Dir, "run"));
 
             Settings.PuTTYPath = Path.Combine(Stubs, "putty");
             Settings.PlinkPath = Path.Combine(Stubs, "plink");
@@ -47,6 +57,7 @@ namespace RemoteManager.Tests
             Settings.VNCFiles = Path.Combine(Dir, "vnc");
             Settings.RDPFiles = Path.Combine(Dir, "rdp");
             Settings.PuTTYExpand = Settings.VNCExpand = Settings.RDPExpand = true;
+            Settings.WindowSize = new System.Drawing.Size(300, 600);
 
             // mstsc.exe and notepad.exe are looked up in the current folder under Mono.
             File.Copy(Path.Combine(Stubs, "mstsc.exe"), Path.Combine(Dir, "run/mstsc.exe"));
@@ -136,6 +147,24 @@ namespace RemoteManager.Tests
         public TreeNode Select(string path)
         {
             return Tree.SelectedNode = Node(path);
+        }
+
+        /// <summary>
+        /// Right-clicks a node, which selects it and fits the context menu to it.
+        /// </summary>
+        public TreeNode RightClick(string path)
+        {
+            TreeNode node = Node(path);
+            Raise(Tree, "OnNodeMouseClick", new TreeNodeMouseClickEventArgs(node, MouseButtons.Right, 1, 0, 0));
+            return node;
+        }
+
+        /// <summary>
+        /// Raises an event on a control or menu item as a user's input would.
+        /// </summary>
+        public static void Raise(object target, string method, EventArgs e)
+        {
+            target.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(target, new object[] { e });
         }
 
         /// <summary>
