@@ -37,7 +37,7 @@ namespace RemoteManager
             this.lblDescription.Location = new System.Drawing.Point(12, 30);
             this.lblDescription.Name = "lblDescription";
             this.lblDescription.TabIndex = 1;
-            this.lblDescription.Text = "PuTTY sessions, VNC files and RDP files in one tree.";
+            this.lblDescription.Text = "PuTTY, VNC and RDP sessions in one tree.";
             // 
             // lblVersion
             // 
