@@ -302,6 +302,7 @@ namespace RemoteManager
                         tTip += "\nPort: " + portNumber;
                         break;
                 }
+                sshNode.Close();
 
                 treeNode.ToolTipText = tTip;
 
@@ -313,6 +314,7 @@ namespace RemoteManager
                     gNode.Expand();
                 }
             }
+            rk.Close();
 
             if (AppSettings.PuTTYExpand)
             {
@@ -340,9 +342,10 @@ namespace RemoteManager
                 rk.SetValue("RemoteManagerGroup", window.GroupName);
             }
 
-            ItemTreeNode newGroup = new ItemTreeNode(window.GroupName);
+            GroupTreeNode newGroup = new GroupTreeNode(window.GroupName);
             newGroup.Name = window.GroupName;
-            newGroup.Type = ItemTreeNode.Types.SSH;
+            newGroup.ContextMenuStrip = groupRCMenu;
+            newGroup.Tag = "group";
             newGroup.ImageIndex = newGroup.SelectedImageIndex = 3;
             // Clone gives a new node for the new group. Type is assigned again from the selected
             // node before the original is removed.
@@ -455,24 +458,22 @@ namespace RemoteManager
                 treeNode.ContextMenuStrip = rcMenu;
 
                 Dictionary<string, string> vncOptions = new Dictionary<string, string>();
-                StreamReader sr = new StreamReader(file);
-
-                // Peek returns -1 at end of stream, so reading stops there.
-                while (sr.Peek() > 0)
+                using (StreamReader sr = new StreamReader(file))
                 {
-                    string line = sr.ReadLine();
-                    if (line != null && line.Contains("="))
+                    // Peek returns -1 at end of stream, so reading stops there.
+                    while (sr.Peek() > 0)
                     {
-                        // Only the text between the first and second '=' is kept as the value.
-                        // Dictionary.Add throws if a key appears twice in one file.
-                        string[] keyVal = line.Split('=');
-                        vncOptions.Add(keyVal[0], keyVal[1]);
+                        string line = sr.ReadLine();
+                        if (line != null && line.Contains("="))
+                        {
+                            // Only the text between the first and second '=' is kept as the value.
+                            // Dictionary.Add throws if a key appears twice in one file.
+                            string[] keyVal = line.Split('=');
+                            vncOptions.Add(keyVal[0], keyVal[1]);
+                        }
+
                     }
-
                 }
-
-                sr.Close();
-                sr.Dispose();
 
                 // Every .vnc file must define host and port. The indexer throws
                 // KeyNotFoundException otherwise.
@@ -556,23 +557,21 @@ namespace RemoteManager
                 treeNode.ContextMenuStrip = rcMenu;
 
                 Dictionary<string, string> rdpOptions = new Dictionary<string, string>();
-                StreamReader sr = new StreamReader(file);
-
-                while (sr.Peek() > 0)
+                using (StreamReader sr = new StreamReader(file))
                 {
-                    string line = sr.ReadLine();
-                    if (line != null && line.Contains(":"))
+                    while (sr.Peek() > 0)
                     {
-                        string[] keyVal = line.Split(':');
-                        // .rdp lines have the form "key:type:value". For "full address:s:server1"
-                        // this stores "server1" under "full address". A line with fewer than three
-                        // parts, or a repeated key, makes this step throw.
-                        rdpOptions.Add(keyVal[0], keyVal[2]);
+                        string line = sr.ReadLine();
+                        if (line != null && line.Contains(":"))
+                        {
+                            string[] keyVal = line.Split(':');
+                            // .rdp lines have the form "key:type:value". For "full address:s:server1"
+                            // this stores "server1" under "full address". A line with fewer than three
+                            // parts, or a repeated key, makes this step throw.
+                            rdpOptions.Add(keyVal[0], keyVal[2]);
+                        }
                     }
                 }
-
-                sr.Close();
-                sr.Dispose();
 
                 // Every .rdp file must contain a "full address" line, or the indexer throws.
                 string host = rdpOptions["full address"];

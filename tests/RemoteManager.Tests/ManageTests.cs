@@ -34,6 +34,13 @@ namespace RemoteManager.Tests
                 Assert.NotNull(w.Node("PuTTY/staging/db server"));
                 Assert.Null(w.Node("PuTTY/prod/db server"));
                 Assert.Equal("staging", groups.DropDownItems[2].Text);
+
+                // The new group is a group: launching it starts nothing.
+                w.Select("PuTTY/staging");
+                w.Get<Button>("btnLaunch").PerformClick();
+                w.Select("PuTTY/staging/db server");
+                w.Get<Button>("btnLaunch").PerformClick();
+                Assert.Equal(new[] { "putty -load db server" }, w.Launched(1));
             }
         }
 
