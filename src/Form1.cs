@@ -25,7 +25,7 @@ namespace RemoteManager
         private IdentifyForm identify_form;
         private List<string> expandedNodes;
 
-        int xx, yy;
+        int mouseDownX, mouseDownY;
 
         [DllImport("user32.dll", SetLastError = true)]
         public static extern IntPtr SetWindowPos(IntPtr hWnd, int hWndInsertAfter, int x, int Y, int cx, int cy, int wFlags);
@@ -1043,8 +1043,8 @@ namespace RemoteManager
         {
             if (e.Button == MouseButtons.Left)
             {
-                xx = e.X;
-                yy = e.Y;
+                mouseDownX = e.X;
+                mouseDownY = e.Y;
             }
         }
 
@@ -1054,8 +1054,8 @@ namespace RemoteManager
             {
                 // This moves the window by the mouse movement since MouseDown, so the grabbed
                 // point stays under the cursor.
-                this.Left -= xx - e.X;
-                this.Top -= yy - e.Y;
+                this.Left -= mouseDownX - e.X;
+                this.Top -= mouseDownY - e.Y;
             }
         }
 
@@ -1203,7 +1203,7 @@ namespace RemoteManager
             // "PuTTY" elsewhere.
             string sk = "Software\\ExampleAuthor\\Putty\\Sessions\\";
             ItemTreeNode node = tvConnections.SelectedNode as ItemTreeNode;
-            RegistryKey strKey = Registry.CurrentUser.OpenSubKey(sk + node.Text);
+            RegistryKey sessionKey = Registry.CurrentUser.OpenSubKey(sk + node.Text);
 
             RegistryKey newDupe = null;
             int i = 1;
@@ -1219,10 +1219,10 @@ namespace RemoteManager
             }
             newDupe = Registry.CurrentUser.CreateSubKey(sk + key);
 
-            foreach (string valueName in strKey.GetValueNames())
+            foreach (string valueName in sessionKey.GetValueNames())
             {
                 // Value kinds are copied too, so DWORD values such as Favorite keep their type.
-                newDupe.SetValue(valueName, strKey.GetValue(valueName), strKey.GetValueKind(valueName));
+                newDupe.SetValue(valueName, sessionKey.GetValue(valueName), sessionKey.GetValueKind(valueName));
             }
             RefreshConnections();
         }
@@ -1236,7 +1236,7 @@ namespace RemoteManager
             if(nd.ShowDialog(this) == DialogResult.OK)
             {
                 string sk = "Software\\ExampleAuthor\\Putty\\Sessions\\";
-                RegistryKey strKey = Registry.CurrentUser.OpenSubKey(sk + node.Text);
+                RegistryKey sessionKey = Registry.CurrentUser.OpenSubKey(sk + node.Text);
                 RegistryKey testKey = Registry.CurrentUser.OpenSubKey(sk + nd.RenameValue);
 
                 // A name that is already in use reopens the dialog through recursion until it is
@@ -1252,9 +1252,9 @@ namespace RemoteManager
                 // one.
                 RegistryKey newDupe = Registry.CurrentUser.CreateSubKey(sk + nd.RenameValue);
 
-                foreach (string valueName in strKey.GetValueNames())
+                foreach (string valueName in sessionKey.GetValueNames())
                 {
-                    newDupe.SetValue(valueName, strKey.GetValue(valueName), strKey.GetValueKind(valueName));
+                    newDupe.SetValue(valueName, sessionKey.GetValue(valueName), sessionKey.GetValueKind(valueName));
                 }
                 Registry.CurrentUser.DeleteSubKey(sk + node.Text);
 
@@ -1473,7 +1473,7 @@ namespace RemoteManager
                     info.CreateNoWindow = true;
                 }
 
-                Process P = Process.Start(info);
+                Process plink = Process.Start(info);
                 
                 if (p.DisplayOutput)
                 {
@@ -1482,9 +1482,9 @@ namespace RemoteManager
                     sb.AppendLine(string.Format("# {0}{1}", p.Command, Environment.NewLine));
                     // This reads until plink closes stdout, which is normally when the remote
                     // command ends. It runs on the worker thread, so the UI is not blocked.
-                    while (!P.StandardOutput.EndOfStream)
+                    while (!plink.StandardOutput.EndOfStream)
                     {
-                        sb.AppendLine(P.StandardOutput.ReadLine());
+                        sb.AppendLine(plink.StandardOutput.ReadLine());
                     }
                     p.Output = sb.ToString();
                 }
