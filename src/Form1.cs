@@ -973,7 +973,7 @@ namespace RemoteManager
                 {
                     ItemTreeNode n = e.Node as ItemTreeNode;
                     launchToolStripMenuItem.Enabled = true;
-                    editToolStripMenuItem.Visible = ((ItemTreeNode)e.Node).Type == ItemTreeNode.Types.VNC || ((ItemTreeNode)e.Node).Type == ItemTreeNode.Types.RDP;
+                    editToolStripMenuItem.Visible = n.Type == ItemTreeNode.Types.VNC || n.Type == ItemTreeNode.Types.RDP;
                     rcGroupSub.Visible = n.Type == ItemTreeNode.Types.SSH;
                     duplicateToolStripMenuItem.Visible = n.Type == ItemTreeNode.Types.SSH;
                     favoriteToolStripMenuItem.Visible = n.Type == ItemTreeNode.Types.SSH;
